@@ -515,6 +515,21 @@ namespace PEiLAB
 			}
 			else
 			{
+				// Mono never raises DataReceived, so waiting bytes are handed on here.
+				bool dataWaiting = false;
+				try
+				{
+					dataWaiting = (Type.GetType("Mono.Runtime") != null) && port.IsOpen && (port.BytesToRead > 0);
+				}
+				catch
+				{
+					SetCatchErrors("Could not read from " + port.PortName);
+				}
+				if(dataWaiting)
+				{
+					Port_DataReceived(port, null);
+				}
+
 				// ParseData sets Silver after handling a reply. Nothing is sent until that
 				// happens, which keeps one exchange in flight at a time.
 				if(Recv_label.BackColor == Color.Silver) // = data received since the previous request

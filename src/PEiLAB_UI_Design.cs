@@ -449,9 +449,9 @@ namespace PEiLAB
 			}
 			
 			Process flash = new Process();
-			// Quoted because the file name contains spaces. It is looked up relative to the
-			// working directory.
-			flash.StartInfo.FileName = "\"16-Bit Flash Programmer.exe\"";
+			// Unquoted, spaces and all: Mono can't start a quoted name, and Windows takes this one
+			// too. It is looked up relative to the working directory.
+			flash.StartInfo.FileName = "16-Bit Flash Programmer.exe";
 			flash.StartInfo.Arguments = "-i " + ComSelect_cmb.SelectedItem.ToString() + " -b 9600 \"" + HexPath + "\"";
 			MessageBox.Show(HexPath);		
 			Send_Queue.Enqueue("b 13 0 \r");
