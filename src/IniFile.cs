@@ -22,11 +22,7 @@ namespace Ini
         /// </summary>
         public void IniWriteValue(string Section, string Key, string Value)
         {
-            List<string> lines = new List<string>();
-            if (File.Exists(path))
-            {
-                lines.AddRange(File.ReadAllLines(path));
-            }
+            List<string> lines = ReadLines();
             int index = lines.IndexOf("[" + Section + "]");
             if (index == -1)
             {
@@ -51,12 +47,8 @@ namespace Ini
         /// </summary>
         public string IniReadValue(string Section, string Key)
         {
-            if (!File.Exists(path))
-            {
-                return "";
-            }
             bool inSection = false;
-            foreach (string line in File.ReadAllLines(path))
+            foreach (string line in ReadLines())
             {
                 if (line.StartsWith("["))
                 {
@@ -68,6 +60,19 @@ namespace Ini
                 }
             }
             return "";
+        }
+
+        // File.Exists is not used: under MONO_IOMAP it misses "System\\x.ini" while reads find it.
+        private List<string> ReadLines()
+        {
+            try
+            {
+                return new List<string>(File.ReadAllLines(path));
+            }
+            catch (IOException)
+            {
+                return new List<string>();
+            }
         }
     }
 }
