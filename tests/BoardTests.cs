@@ -104,7 +104,7 @@ namespace PEiLAB.Tests
                 {
                     board.Reply(lab, packet);
                 }
-                Assert.Equal(new[] { "100", "5.0", "12.0", "2", "1", "50", "12.0", "10.0", "83.3" }, Column(lab));
+                Assert.Equal(new[] { "100", "5.0", "12.0", "2", "1", "50", "12.0", "10.0", "83.3" }, lab.Column());
                 Assert.Equal("Peak Inductor Current: 2.6A", lab.Get<Label>("Ipk_label").Text);
 
                 // A count below the offset reads 0, and the efficiency is held at 100 %.
@@ -224,16 +224,6 @@ namespace PEiLAB.Tests
             lab.MouseClick("Acquire_button");
             Assert.True(lab.Get<Timer>("Delay_timer").Enabled);
             lab.Raise("Delay_timer", "OnTick");
-        }
-
-        static string[] Column(Lab lab)
-        {
-            string[] values = new string[9];
-            for (int row = 0; row < 9; row++)
-            {
-                values[row] = lab.Grid(row);
-            }
-            return values;
         }
     }
 }

@@ -119,11 +119,11 @@ namespace PEiLAB.Tests
                 lab.Click("DemoMode_checkBox");
                 lab.Tick();
                 // Not running: only the switching frequency and the input voltage are shown.
-                Assert.Equal(new[] { "100", "0", "12", "0", "0", "0", "0", "0", "0" }, Column(lab));
+                Assert.Equal(new[] { "100", "0", "12", "0", "0", "0", "0", "0", "0" }, lab.Column());
 
                 lab.Click("Run_Button");
                 lab.Tick();
-                Assert.Equal(new[] { "100", "6", "12", "2", "1.11", "50", "13.33", "12", "90" }, Column(lab));
+                Assert.Equal(new[] { "100", "6", "12", "2", "1.11", "50", "13.33", "12", "90" }, lab.Column());
 
                 lab.Click("Stop_Button");
                 lab.Get<TrackBar>("VRef_Slider").Value = 60;
@@ -136,19 +136,9 @@ namespace PEiLAB.Tests
                 lab.Click("Stop_Button");
                 lab.ClearQueue();
                 lab.Click("DemoMode_checkBox");
-                Assert.Equal(new[] { "0", "0", "0", "0", "0", "0", "0", "0", "0" }, Column(lab));
+                Assert.Equal(new[] { "0", "0", "0", "0", "0", "0", "0", "0", "0" }, lab.Column());
                 Assert.Equal(new[] { "u 8 3 \r", "u 9 587 \r", "u 10 94 \r", "u 11 0 \r" }, lab.Queued());
             }
-        }
-
-        static string[] Column(Lab lab)
-        {
-            string[] values = new string[9];
-            for (int row = 0; row < 9; row++)
-            {
-                values[row] = lab.Grid(row);
-            }
-            return values;
         }
     }
 }

@@ -73,6 +73,8 @@ namespace PEiLAB.Tests
 
         public string Grid(int row) { return Get<DataGridView>("dGVMain")["ValueRecv", row].Value.ToString(); }
 
+        public string[] Column() { return Enumerable.Range(0, 9).Select(Grid).ToArray(); }
+
         public void Dispose()
         {
             Get<SerialPort>("port").Close();
@@ -90,10 +92,10 @@ namespace PEiLAB.Tests
         public const string PortName = "/dev/ttyACM8";
         readonly Process socat;
         readonly FileStream end;
+        readonly string link = Path.Combine(Path.GetTempPath(), "peilab-board-" + Guid.NewGuid());
 
         public Board()
         {
-            string link = Path.Combine(Path.GetTempPath(), "peilab-board-" + Guid.NewGuid());
             socat = Process.Start("socat", "pty,raw,echo=0,link=" + PortName + " pty,raw,echo=0,link=" + link);
             for (int wait = 0; wait < 100 && !(File.Exists(link) && File.Exists(PortName)); wait++)
             {
@@ -121,6 +123,9 @@ namespace PEiLAB.Tests
             end.Dispose();
             socat.Kill();
             socat.WaitForExit();
+            // Killed, socat leaves its links behind.
+            File.Delete(PortName);
+            File.Delete(link);
         }
     }
 }
