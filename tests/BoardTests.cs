@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -212,6 +213,56 @@ namespace PEiLAB.Tests
                 lab.Get<NumericUpDown>("Fsw_numUpDown").Value = 50;
                 Assert.Contains("Calibration recommended for: Input- and output current at switching frequency: 50kHz", lab.SystemLog);
                 Assert.Equal("8000", cal["Scaling", 2].Value);
+            }
+        }
+
+        [Fact]
+        public void UpdateRunsTheProgrammerOnTheChosenFileBetweenClosingAndReopeningThePort()
+        {
+            using (Board board = new Board())
+            using (Lab lab = new Lab())
+            {
+                string programmer = "16-Bit Flash Programmer.exe";
+                File.Copy(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, programmer), Path.Combine(lab.Folder, programmer));
+                string firmware = Path.Combine(lab.Folder, "firmware.hex");
+                File.WriteAllText(firmware, ":0100000000FF\n:00000001FF\n");
+                // The dialogs are answered as a user answers them: the file typed and Open
+                // pressed, then the message closed. After five seconds every dialog is closed.
+                int ticks = 0;
+                Timer user = new Timer();
+                user.Interval = 100;
+                user.Tick += (sender, e) =>
+                {
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(form => form != lab.Form).ToArray())
+                    {
+                        Button open = Controls(dialog).OfType<Button>().FirstOrDefault(button => button.Text == "Open");
+                        if (open == null || ++ticks > 50)
+                        {
+                            dialog.Close();
+                            continue;
+                        }
+                        Controls(dialog).OfType<ComboBox>().First(box => box.GetType() == typeof(ComboBox) && box.Text == "").Text = firmware;
+                        open.PerformClick();
+                    }
+                };
+                user.Start();
+                lab.Raise("updateToolStripMenuItem", "OnClick");
+                user.Stop();
+                Assert.Contains("Port is closed for flasher to start", lab.SystemLog);
+                Assert.True(lab.Get<System.IO.Ports.SerialPort>("port").IsOpen);
+                Assert.True(lab.Get<Timer>("FastTimer").Enabled);
+            }
+        }
+
+        static IEnumerable<Control> Controls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandchild in Controls(child))
+                {
+                    yield return grandchild;
+                }
             }
         }
 
