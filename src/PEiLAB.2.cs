@@ -75,7 +75,7 @@ namespace PEiLAB
 
 			check_str = Text;
 
-			// An accepted packet is "u", an address from 0 to 19 and a value from 0 to 65535,
+			// An accepted packet is "u", an address from 0 to 21 and a value from 0 to 65535,
 			// separated by spaces and terminated by "\r". The packet is rebuilt with single
 			// spaces.
 			if (check_str.StartsWith("u")) // if string starts with "u", it is probably intended for us, check for additional errors
@@ -101,7 +101,7 @@ namespace PEiLAB
 					      temp = Int32.Parse(temp_str);
 
 						  // The actual memory address is returned in the following
-					      if ((temp >= 0) && (temp < 20)) // accepted global variables for communication
+					      if ((temp >= 0) && (temp < 22)) // accepted global variables for communication
 					      {
 					          mem_add_str = temp_str;
 

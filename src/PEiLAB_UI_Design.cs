@@ -445,6 +445,7 @@ namespace PEiLAB
 			{  
     			HexPath =  openHex.FileName;
 			} else {
+				FastTimer.Enabled = true;
 				return;
 			}
 			

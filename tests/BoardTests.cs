@@ -74,6 +74,10 @@ namespace PEiLAB.Tests
                 Assert.Equal("Not a valid memory location: 25", error.Text);
                 lab.Click("txtError");
                 Assert.Equal("", error.Text);
+                // 21, the highest register that the program writes, is the highest accepted.
+                board.Reply(lab, "u 21 1\r");
+                Assert.Equal("", error.Text);
+                Assert.Equal("u 21 1\r", lab.Get<ListBox>("RecvQueue_listBox").Items[0]);
 
                 board.Reply(lab, "u x 3\r");
                 Assert.Equal("Memory location is not an integer: x", lab.Get<TextBox>("CatchErrors_textBox").Text);
@@ -82,7 +86,7 @@ namespace PEiLAB.Tests
                 Assert.Equal("", lab.Get<TextBox>("CatchErrors_textBox").Text);
                 Assert.Equal((byte)0, lab.Get<byte>("ErrorCounter"));
 
-                string[,] refusals = {
+                string[,] refusals = { { "u 22 1\r", "Not a valid memory location: 22" },
                     { "x 1 2\r", "Starting  missing" }, { "u1 2\r", "1st space missing" }, { "u 12\r", "2nd space missing" },
                     { "u 1 2", "3rd space missing" }, { "u 1 70000\r", "Not a valid global variable: 70000" },
                     { "u 1 -1\r", "Not a valid global variable: -1" }, { "u 1 2.5\r", "Global variable is not an integer: 2.5" } };
@@ -229,29 +233,49 @@ namespace PEiLAB.Tests
                 // The dialogs are answered as a user answers them: the file typed and Open
                 // pressed, then the message closed. After five seconds every dialog is closed.
                 int ticks = 0;
-                Timer user = new Timer();
-                user.Interval = 100;
-                user.Tick += (sender, e) =>
+                ClickUpdate(lab, dialog =>
                 {
-                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(form => form != lab.Form).ToArray())
+                    Button open = Controls(dialog).OfType<Button>().FirstOrDefault(button => button.Text == "Open");
+                    if (open == null || ++ticks > 50)
                     {
-                        Button open = Controls(dialog).OfType<Button>().FirstOrDefault(button => button.Text == "Open");
-                        if (open == null || ++ticks > 50)
-                        {
-                            dialog.Close();
-                            continue;
-                        }
-                        Controls(dialog).OfType<ComboBox>().First(box => box.GetType() == typeof(ComboBox) && box.Text == "").Text = firmware;
-                        open.PerformClick();
+                        dialog.Close();
+                        return;
                     }
-                };
-                user.Start();
-                lab.Raise("updateToolStripMenuItem", "OnClick");
-                user.Stop();
+                    Controls(dialog).OfType<ComboBox>().First(box => box.GetType() == typeof(ComboBox) && box.Text == "").Text = firmware;
+                    open.PerformClick();
+                });
                 Assert.Contains("Port is closed for flasher to start", lab.SystemLog);
                 Assert.True(lab.Get<System.IO.Ports.SerialPort>("port").IsOpen);
                 Assert.True(lab.Get<Timer>("FastTimer").Enabled);
             }
+        }
+
+        [Fact]
+        public void CancelledUpdateGoesOnPolling()
+        {
+            using (Lab lab = new Lab())
+            {
+                ClickUpdate(lab, dialog => dialog.Close());
+                Assert.DoesNotContain("Port is closed for flasher to start", lab.SystemLog);
+                Assert.True(lab.Get<Timer>("FastTimer").Enabled);
+            }
+        }
+
+        /// <summary>Chooses Update while a timer, ticking in the dialogs' modal loops, answers them.</summary>
+        static void ClickUpdate(Lab lab, System.Action<Form> answer)
+        {
+            Timer user = new Timer();
+            user.Interval = 100;
+            user.Tick += (sender, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(form => form != lab.Form).ToArray())
+                {
+                    answer(dialog);
+                }
+            };
+            user.Start();
+            lab.Raise("updateToolStripMenuItem", "OnClick");
+            user.Stop();
         }
 
         static IEnumerable<Control> Controls(Control parent)

@@ -49,7 +49,8 @@ namespace PEiLAB.Tests
             using (Lab lab = new Lab())
             {
                 DataGridView grid = lab.Get<DataGridView>("dGVMain");
-                ClickCell(lab, grid, "UpdateData", 1, false);
+                ClickCell(lab, grid, "UpdateData", 1);
+                Assert.False((bool)grid["UpdateData", 1].Value);
                 Assert.False((bool)grid["Log", 1].Value);
                 Assert.False((bool)grid["UpdateData", 7].Value);
                 Assert.True(grid["Log", 7].ReadOnly);
@@ -58,14 +59,14 @@ namespace PEiLAB.Tests
                 Assert.Equal(Color.Gray, grid["Description", 1].Style.ForeColor);
                 Assert.Equal(Color.Gray, grid["Description", 8].Style.ForeColor);
 
-                ClickCell(lab, grid, "Log", 1, true);
+                ClickCell(lab, grid, "Log", 1);
                 Assert.True((bool)grid["UpdateData", 1].Value);
                 Assert.True((bool)grid["UpdateData", 7].Value);
                 Assert.False(grid["Log", 7].ReadOnly);
                 Assert.True((bool)grid["UpdateData", 8].Value);
                 Assert.Equal(Color.Blue, grid["Description", 1].Style.ForeColor);
 
-                ClickCell(lab, grid, "UpdateData", 4, false);
+                ClickCell(lab, grid, "UpdateData", 4);
                 Assert.False((bool)grid["UpdateData", 6].Value);
                 Assert.False((bool)grid["UpdateData", 8].Value);
                 Assert.True((bool)grid["UpdateData", 7].Value);
@@ -79,11 +80,20 @@ namespace PEiLAB.Tests
             }
         }
 
-        static void ClickCell(Lab lab, DataGridView grid, string column, int row, bool value)
+        /// <summary>
+        /// Clicks the check box as a user does, on the shown grid: mouse down, then the click and
+        /// mouse up that the control raises when the button is released. Mono toggles the box
+        /// after CellClick, before CellContentClick.
+        /// </summary>
+        static void ClickCell(Lab lab, DataGridView grid, string column, int row)
         {
-            grid.CurrentCell = grid[column, row];
-            grid[column, row].Value = value;
-            lab.Raise("dGVMain", "OnCellClick", new DataGridViewCellEventArgs(grid.Columns[column].Index, row));
+            lab.Form.Show();
+            Application.DoEvents();
+            Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            lab.RaiseOn(grid, "OnMouseDown", click);
+            lab.RaiseOn(grid, "OnMouseClick", click);
+            lab.RaiseOn(grid, "OnMouseUp", click);
         }
     }
 }
