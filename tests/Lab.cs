@@ -24,6 +24,17 @@ namespace PEiLAB.Tests
         public readonly string Folder;
         readonly string previous = Environment.CurrentDirectory;
 
+        /// <summary>
+        /// Under Mono, GDI+ opens and closes the X display just before Windows Forms opens it. On
+        /// this machine's Xvfb that quick reconnect is now and then reset, and Windows Forms then
+        /// fails for the whole run ("Could not open display"): GDI+ is started first, with a pause.
+        /// </summary>
+        static Lab()
+        {
+            new System.Drawing.Bitmap(1, 1).Dispose();
+            Thread.Sleep(100);
+        }
+
         public Lab(string folder = null)
         {
             Folder = folder ?? Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "peilab-" + Guid.NewGuid())).FullName;
