@@ -687,6 +687,11 @@ namespace PEiLAB
       			RecvQueue_listBox.Items.RemoveAt(9);
       			RecvQueue_listBox.Items.Insert(0,temp_str);
 			}
+			else
+			{
+				// Nothing to parse
+				return;
+			}
 
         	// "u 0 12 \r"
         	// at_str = "u"
@@ -997,8 +1002,15 @@ namespace PEiLAB
 					// it.
 					SetTextIn(toggle.ToString());
 
-					// Indicate reception
-					Receive_Lab.BackColor = Color.LightSalmon;
+					// Indicate reception, on the UI thread like SetTextIn
+					if (Receive_Lab.InvokeRequired)
+					{
+						this.Invoke(new MethodInvoker(delegate { Receive_Lab.BackColor = Color.LightSalmon; }));
+					}
+					else
+					{
+						Receive_Lab.BackColor = Color.LightSalmon;
+					}
 				}
 
 				InputData = Remaining_str;

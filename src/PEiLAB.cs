@@ -699,8 +699,7 @@ namespace PEiLAB
         }
 
         /// <summary>
-        /// Scales value by mult/div and decides the last step from the last digit of the integer
-        /// quotient.
+        /// Scales value by mult/div and rounds half up on the first digit that the division drops.
         /// </summary>
         private int Round(long value, long mult, long div)
         {
@@ -712,7 +711,7 @@ namespace PEiLAB
             {
                 // The product is formed in long before dividing. With div of zero the result is 0,
                 // not an exception.
-                if ((((value * mult) / div) % 10) < 5)
+                if ((((value * mult * 10) / div) % 10) < 5)
                 {
                     return (int)((value * mult) / div);
                 }
@@ -808,9 +807,9 @@ namespace PEiLAB
             else
             {
                 CatchErrors_textBox.Text = text;
+                // ErrorCounter is a byte, so it wraps to 0 after 255.
+                ErrorCounter++;
             }
-            // ErrorCounter is a byte, so it wraps to 0 after 255.
-            ErrorCounter++;
         }
 
         private void SetListBox(string text)

@@ -56,7 +56,10 @@ namespace PEiLAB
 					CalIni_textBox.Text = file.ReadToEnd();
 					file.Close();
 				}
-				catch {}
+				catch
+				{
+					CalIni_textBox.Clear();
+				}
 				// A plain text search of the whole file, so the ID can match anywhere in it.
 				if (CalIni_textBox.Text.Contains (secName)) 
 				{
@@ -481,7 +484,7 @@ namespace PEiLAB
 			try{
 				port.Open();
 			} catch {
-
+				SetCatchErrors("Could not open " + port.PortName);
 			}
 			// Polling resumes even if the port could not be reopened.
 			FastTimer.Enabled = true;

@@ -65,6 +65,8 @@ namespace PEiLAB.Tests
             using (Board board = new Board())
             using (Lab lab = new Lab())
             {
+                // A change of txtIn with nothing received parses nothing.
+                lab.Raise("txtIn", "OnTextChanged");
                 board.Reply(lab, "  u 2 329\r");
                 Assert.Equal("u 2 329\r", lab.Get<ListBox>("RecvQueue_listBox").Items[0]);
                 Assert.Equal("12.0", lab.Grid(2));
@@ -96,6 +98,26 @@ namespace PEiLAB.Tests
                     Assert.Equal(refusals[i, 1], error.Text);
                 }
                 Assert.Equal("u 19 65535\r", lab.Call("ValidateData", "u 19 65535\r"));
+
+                // On Windows DataReceived runs on a thread of the port's, and no tick reads the
+                // port: no control is touched there, and the packet is parsed on the window's thread.
+                lab.Get<Timer>("FastTimer").Enabled = false;
+                lab.Form.Show();
+                Label received = lab.Get<Label>("Receive_Lab");
+                received.BackColor = SystemColors.Control;
+                System.Threading.Thread painter = null;
+                received.BackColorChanged += (sender, e) => painter = System.Threading.Thread.CurrentThread;
+                board.Write(lab, "u 2 360\r");
+                System.Exception fault = null;
+                System.Threading.Thread serial = new System.Threading.Thread(() => { try { lab.Call("Port_DataReceived", null, null); } catch (System.Exception e) { fault = e; } });
+                serial.Start();
+                while (serial.IsAlive)
+                {
+                    Application.DoEvents();
+                }
+                Assert.Null(fault);
+                Assert.Same(System.Threading.Thread.CurrentThread, painter);
+                Assert.Equal("u 2 360\r", lab.Get<ListBox>("RecvQueue_listBox").Items[0]);
             }
         }
 

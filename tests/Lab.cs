@@ -118,6 +118,13 @@ namespace PEiLAB.Tests
         /// <summary>Writes a reply, waits until it is waiting at the port, then lets a tick hand it on.</summary>
         public void Reply(Lab lab, string packet)
         {
+            Write(lab, packet);
+            lab.Tick();
+        }
+
+        /// <summary>Writes a reply and waits until it is waiting at the port.</summary>
+        public void Write(Lab lab, string packet)
+        {
             byte[] bytes = System.Text.Encoding.ASCII.GetBytes(packet);
             end.Write(bytes, 0, bytes.Length);
             end.Flush();
@@ -126,7 +133,6 @@ namespace PEiLAB.Tests
             {
                 Thread.Sleep(20);
             }
-            lab.Tick();
         }
 
         public void Dispose()
