@@ -574,12 +574,12 @@ namespace PEiLAB
 				}
 				else
 				{
-					skipDataRecv++;
+					ticksWithoutReply++;
 
 					// This is the number of consecutive ticks without a reply before the link
 					// counts as lost. For example, with a 1000 ms timeout and a 50 ms interval, it
 					// takes more than 20 ticks.
-					if(skipDataRecv > TimeOut_numUpDown.Value / FastTimer.Interval)
+					if(ticksWithoutReply > TimeOut_numUpDown.Value / FastTimer.Interval)
 					{
 						Receive_Lab.BackColor = Send_Lab.BackColor = SystemColors.Control;
 						ComSelect_cmb.Enabled = true;
@@ -588,7 +588,7 @@ namespace PEiLAB
 						Send_Queue.Clear();
 						sendString("u 0 ? \r"); // Request for events that interrupted converter
 
-						skipDataRecv = 0;
+						ticksWithoutReply = 0;
 
 						if(connected == true)
 						{
@@ -834,13 +834,13 @@ namespace PEiLAB
 						case "5": // Closedloop Mode
        						if(decimal.Parse(dGVMain["ValueRecv",0].Value.ToString()) > 0)
 							{
-								decimal frequency = (100 * FswScale) / decimal.Parse(dGVMain["ValueRecv",0].Value.ToString());
+								decimal period = (100 * FswScale) / decimal.Parse(dGVMain["ValueRecv",0].Value.ToString());
 
-								if(frequency > 0)
+								if(period > 0)
 								{
         	       					// This shows val as a percentage of the period count. For
         	       					// example, with a period of 1000 and val 250, it shows 25.0.
-        	       					dGVMain["ValueRecv",mem_add].Value = Math.Round((100*val) / frequency, 1).ToString();
+        	       					dGVMain["ValueRecv",mem_add].Value = Math.Round((100*val) / period, 1).ToString();
 								}
 							}
 						break;

@@ -22,9 +22,9 @@ namespace PEiLAB
         private const int IOffsetDefault = 512;
         private System.ComponentModel.IContainer components;
         /// <summary>
-        /// Counts down bytes of terminal input that are ignored.
+        /// Counts the timer ticks that found no reply. Past the time-out the link counts as lost.
         /// </summary>
-        private byte skipDataRecv = 0; // Number of data bytes from Hyperterminal to skip
+        private byte ticksWithoutReply = 0;
         private byte ErrorCounter = 0;
         private bool toggle = false;
         private bool logEnabled = false;
@@ -727,7 +727,7 @@ namespace PEiLAB
             // empty buffer of last data
             if (Text.Contains("\r"))
             {
-                int indexOfCR = InputData.IndexOf('\r');
+                int indexOfCR = Text.IndexOf('\r');
                 Text = Text.Substring(indexOfCR + 1);
             }
             else
