@@ -117,7 +117,7 @@ namespace PEiLAB
 					              {
 					                  temp = Int32.Parse(temp_str);
 
-					                  if ((temp >= 0) && (Int32.Parse(temp_str) <= 65535)) // accepted data for communication
+					                  if ((temp >= 0) && (temp <= 65535)) // accepted data for communication
 					                  {
 					                      val_str = temp_str;
 
@@ -178,7 +178,7 @@ namespace PEiLAB
 		{
 			// Filename: "log-" + date + time
 
-			string path = DataLog_pathBox.Text.ToString();
+			string path = DataLog_pathBox.Text;
 			// Date and time text depends on the culture. The replacements below remove '/', ':'
 			// and ' ' so the result is a valid file name.
 			string filename = "log-" + DateTime.Now.ToShortDateString() + "-" + DateTime.Now.ToLongTimeString() + ".txt";
@@ -190,10 +190,10 @@ namespace PEiLAB
 
 			// FileMode.CreateNew throws if the file exists. The existence test skips writing when
 			// two logs fall in the same second.
-			if((dGV_Log.Rows.Count > 0) && (Directory.Exists(path) == true) && (File.Exists(path + @"\" + filename) == false))
+			if((dGV_Log.Rows.Count > 0) && (Directory.Exists(path) == true) && (File.Exists(FullName) == false))
 			{
 			    // Create the file.
-			    FileStream fS = new FileStream(path + @"\" + filename, FileMode.CreateNew);
+			    FileStream fS = new FileStream(FullName, FileMode.CreateNew);
 				fS.Close();
 
 	      	  	try
@@ -213,9 +213,9 @@ namespace PEiLAB
 	         			{
 	            			for (byte col = 0; col < dGV_Log.Columns.Count; col++)
 	            			{
-		        				if(dGV_Log[(int)col,row].Value != null)
+		        				if(dGV_Log[col,row].Value != null)
 		        				{
-	            					tw.Write(dGV_Log[(int)col,row].Value.ToString());
+	            					tw.Write(dGV_Log[col,row].Value.ToString());
 		        				}
 	            				// Every value, including the last in a row, is followed by a
 	            				// comma. Rows end with a bare "\r".
@@ -495,7 +495,7 @@ namespace PEiLAB
 		void DutyCycle_Slider_ValueChanged(object sender, EventArgs e)
 		{
 			// Transform slider number to a variable between 100 and -100.
-			DutyCycle_label.Text = Math.Round(((decimal)DutyCycle_Slider.Value / 10.0M), 1).ToString();
+			DutyCycle_label.Text = Math.Round((DutyCycle_Slider.Value / 10.0M), 1).ToString();
 
             // The sent value is the duty as a fraction of the period count sent on u 14, which is
             // 100*FswScale/Fsw. For example, with slider 500 (50.0 %), FswScale 1000 and Fsw 100,
@@ -1110,7 +1110,7 @@ namespace PEiLAB
 		void VRef_ValueChanged(object sender, EventArgs e)
 		{	
 			// Transform slider number to a variable between 100 and -100.
-			VRef_label.Text = Math.Round(((decimal)VRef_Slider.Value / 10M), 1).ToString();
+			VRef_label.Text = Math.Round((VRef_Slider.Value / 10M), 1).ToString();
 
 			// Send reference number into DSP
             Send_Queue.Enqueue("u 7 " + Math.Round((decimal)(((VRef_Slider.Value * VoutScale) / 1000) + VoutOffset)) + " \r");

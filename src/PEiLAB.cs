@@ -243,7 +243,7 @@ namespace PEiLAB
             // order set in dataGridViewInit. For example, duty 50, rows 2 and 1 of 12 and 6, fsw
             // 100 and row 3 of 2 give 50*6/600 + 2 = 2.5 A. Each cell must parse as a decimal in
             // the current culture, or FormatException is thrown.
-            decimal Ipk = decimal.Parse(dGVMain[2, 5].Value.ToString()) * (decimal.Parse(dGVMain[2, 2].Value.ToString()) - (decimal.Parse(dGVMain[2, 1].Value.ToString()))) / ((decimal)6.00 * decimal.Parse(dGVMain[2, 0].Value.ToString())) + decimal.Parse(dGVMain[2, 3].Value.ToString()); 
+            decimal Ipk = decimal.Parse(dGVMain[2, 5].Value.ToString()) * (decimal.Parse(dGVMain[2, 2].Value.ToString()) - (decimal.Parse(dGVMain[2, 1].Value.ToString()))) / (6M * decimal.Parse(dGVMain[2, 0].Value.ToString())) + decimal.Parse(dGVMain[2, 3].Value.ToString()); 
             Ipk = decimal.Round(Ipk, 1);
             Ipk_label.Text = "Peak Inductor Current: " + Ipk.ToString() + "A";
         }
@@ -423,7 +423,7 @@ namespace PEiLAB
             {
                 // The duty slider is in tenths of a percent. With Vin 12 V and slider 500, Vout =
                 // 12*500/1000 = 6 V and duty = 50%.
-                Vout = VinDemo_numUpDown.Value * (decimal)DutyCycle_Slider.Value / 1000;
+                Vout = VinDemo_numUpDown.Value * DutyCycle_Slider.Value / 1000;
                 Duty = (decimal)(DutyCycle_Slider.Value) / 10;
             }
             else
@@ -522,7 +522,7 @@ namespace PEiLAB
                 config.IniWriteValue(Values, "P_numUpDown", P_numUpDown.Value.ToString());
                 config.IniWriteValue(Values, "I_numUpDown", I_numUpDown.Value.ToString());
                 config.IniWriteValue(Values, "D_numUpDown", D_numUpDown.Value.ToString());
-                config.IniWriteValue(Values, "ComSelect_cmb", ComSelect_cmb.Text.ToString());
+                config.IniWriteValue(Values, "ComSelect_cmb", ComSelect_cmb.Text);
                 config.IniWriteValue(Values, "FastTimer_numUpDown", FastTimer_numUpDown.Value.ToString());
                 config.IniWriteValue(Values, "TimeOut_numUpDown", TimeOut_numUpDown.Value.ToString());
                 config.IniWriteValue(Values, "ClearLogInterval_numUpDown", ClearLogInterval_numUpDown.Value.ToString());
@@ -740,12 +740,10 @@ namespace PEiLAB
 
         private void sendString()
         {
-            string txt = "";
             // At most one queued item is sent per call.
             if (Send_Queue.Count > 0)
             {
-                txt = (string)Send_Queue.Dequeue();
-                sendString(txt);
+                sendString((string)Send_Queue.Dequeue());
             }
         }
 

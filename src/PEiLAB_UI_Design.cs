@@ -257,8 +257,8 @@ namespace PEiLAB
 							// scale=30000/45=666.67, rounded to 667;
 							// offset=(40000-667*60)/100=-0.2, rounded to 0. x1 and x2 must differ
 							// or the division throws.
-							VinScale = (int)Decimal.Round((decimal)(y2 - y1) / (x2 - x1));
-							VinOffset = (int)Decimal.Round((y2 - (decimal)VinScale * x2) / 100);
+							VinScale = (int)Decimal.Round((y2 - y1) / (x2 - x1));
+							VinOffset = (int)Decimal.Round((y2 - VinScale * x2) / 100);
 						}
 						break;
 					case "Output voltage":
@@ -277,8 +277,8 @@ namespace PEiLAB
 						{
 							y2 = ADC * 10 ;
 							x2 = X_numUpDown.Value;
-							VoutScale = (int)Decimal.Round((decimal)(y2 - y1) / (x2 - x1));
-							VoutOffset = (int)Decimal.Round((y2 - (decimal)VoutScale * x2) / 100);
+							VoutScale = (int)Decimal.Round((y2 - y1) / (x2 - x1));
+							VoutOffset = (int)Decimal.Round((y2 - VoutScale * x2) / 100);
 						}
 						break;
 					case "Input current":
@@ -297,8 +297,8 @@ namespace PEiLAB
 						{
 							y2 = ADC * 10;
 							x2 = X_numUpDown.Value;
-							IinScale = (int)Decimal.Round((decimal)(y2 - y1) / (x2 - x1));
-							IinOffset = (int)Decimal.Round((y2 - (decimal)IinScale * x2) / 100);
+							IinScale = (int)Decimal.Round((y2 - y1) / (x2 - x1));
+							IinOffset = (int)Decimal.Round((y2 - IinScale * x2) / 100);
 						}
 						break;
 					case "Output current":
@@ -317,8 +317,8 @@ namespace PEiLAB
 						{
 							y2 = ADC * 10;
 							x2 = X_numUpDown.Value;
-							IoutScale = (int)Decimal.Round((decimal)(y2 - y1) / (x2 - x1));
-							IoutOffset = (int)Decimal.Round((y2 - (decimal)IoutScale * x2) / 100);
+							IoutScale = (int)Decimal.Round((y2 - y1) / (x2 - x1));
+							IoutOffset = (int)Decimal.Round((y2 - IoutScale * x2) / 100);
 						}
 						break;
 				}
@@ -364,11 +364,11 @@ namespace PEiLAB
 					break;
 				case "Input current":
 					Unit_label.Text = "A";
-					X_numUpDown.Value = (decimal)0.5;
+					X_numUpDown.Value = 0.5M;
 					break;
 				case "Output current":
 					Unit_label.Text = "A";
-					X_numUpDown.Value = (decimal)0.5;
+					X_numUpDown.Value = 0.5M;
 					break;
 			}
 			Acquire_button.Enabled = true;
