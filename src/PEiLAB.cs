@@ -821,7 +821,7 @@ namespace PEiLAB
             }
             else
             {
-                Recv_listBox.Items.RemoveAt(SendQueue_listBox.Items.Count - 1);
+                Recv_listBox.Items.RemoveAt(Recv_listBox.Items.Count - 1);
                 Recv_listBox.Items.Insert(0, text);
             }
         }
