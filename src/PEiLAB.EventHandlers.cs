@@ -298,10 +298,10 @@ namespace PEiLAB
 			}
 
 			// Gains are resent after every controller type change.
-			ClosedLoopGains_SelectionChangeCommitted(this, new System.EventArgs());
+			ClosedLoopGains_Changed(this, new System.EventArgs());
 		}
 
-		void ClosedLoopGains_SelectionChangeCommitted(object sender, EventArgs e)
+		void ClosedLoopGains_Changed(object sender, EventArgs e)
 		{
 			// Calculation of DSP gains is from your numbers
             Send_Queue.Enqueue("u 9 " + ((int)((int)P_numUpDown.Value * 6.25 * FswScale / 1000d)).ToString() + " \r");
